@@ -3,9 +3,6 @@ using System.Xml.Serialization;
 using ZalnoVex.AnalysisApplication.Common;
 using ZalnoVex.AnalysisModules.Common;
 using ZalnoVex.Common;
-using ZalnoVex.AnalysisModules.Common.AnalysisHelperImp;
-using ZalnoVex.AnalysisModules.Common.AnalysisImp;
-using ZalnoVex.GraphData.Common;
 
 namespace ZalnoVex.Xva.Data
 {

@@ -6,7 +6,6 @@ namespace ZalnoVex.Xva.Data
     using std = ZalnoVex.AnalysisApplication.Common;
     using ZalnoVex.AnalysisApplication.BaseAnalysisModules;
     using ZalnoVex.AnalysisApplication.ImageSet;
-    using ZalnoVex.AnalysisApplication.Settings;
     using ZalnoVex.AnalysisModules.Common;
     using ZalnoVex.CAASNET.XACineUtil;
     using ZalnoVex.Graph.Data;

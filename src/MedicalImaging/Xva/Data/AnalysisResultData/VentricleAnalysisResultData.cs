@@ -1,5 +1,4 @@
 using System;
-using ZalnoVex.AnalysisModules.BaseAnalysisModules;
 using ZalnoVex.AnalysisModules.Common;
 using ZalnoVex.CAASNET.QA;
 using ZalnoVex.CAASNET.Ventricular;
@@ -163,7 +162,7 @@ namespace ZalnoVex.Xva.Data
     {
         public RegionalAnalysisResult(ReportData data, BaseAnalysisResultIds resultIds)
         {
-            var resultList = this.GetResult<AnalysisResultList<double>>(data, resultIds.RegionalMotion);
+            var resultList = this.GetResult<CAASNET.QA.AnalysisResultList<double>>(data, resultIds.RegionalMotion);
 
             if (resultList != null && resultList.Count == 5)
             {
@@ -190,7 +189,7 @@ namespace ZalnoVex.Xva.Data
     {
         public SlagerAnalysisResult(ReportData data, BaseAnalysisResultIds resultIds)
         {
-            var resultList = this.GetResult<AnalysisResultList<double>>(data, resultIds.SlagerAnteriorMarker);
+            var resultList = this.GetResult<CAASNET.QA.AnalysisResultList<double>>(data, resultIds.SlagerAnteriorMarker);
 
             if (resultList != null && resultList.Count == 3)
             {
@@ -198,7 +197,7 @@ namespace ZalnoVex.Xva.Data
                 AnteroLateral = resultList[1];
             }
 
-            resultList = this.GetResult<AnalysisResultList<double>>(data, resultIds.SlagerPosteriorMarker);
+            resultList = this.GetResult<CAASNET.QA.AnalysisResultList<double>>(data, resultIds.SlagerPosteriorMarker);
 
             if (resultList != null && resultList.Count == 3)
             {
