@@ -126,7 +126,7 @@ namespace ZalnoVex.Xva.Data
                 }
             }
 
-            if (FormulaWarning && !string.IsNullOrEmpty(Formula))
+            if (FormulaWarning && !string.IsNullOrEmpty(edFormulaStr))
             {
                 FormulaWarning = true;
             }
