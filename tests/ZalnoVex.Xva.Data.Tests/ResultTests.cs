@@ -55,12 +55,15 @@ namespace ZalnoVex.Xva.Data.Tests
                 .Add(Rva.EdFrontalArea, 40.0, EngineUnit.CM2)
                 .Add(Rva.EdVolumeIndex, 75.0, EngineUnit.ML_PER_M2)
                 .Add(Rva.EsVolume, 67.5, EngineUnit.ML);
+            data[Rva.StrokeVolumeIndex] = new CAASNET.QA.AnalysisResult<double> { Value = 41.0, Unit = EngineUnit.ML_PER_M2, IsEmpty = true };
 
             var result = new VentricleAnalysisResult(data, Rva, Container());
 
             Assert.Equal(AnalysisResultUnit.CM2, result.AreaUnit);
             Assert.Equal(AnalysisResultUnit.ML_PER_M2, result.EDVolumeUnit);
             Assert.Equal(AnalysisResultUnit.NONE, result.ESVolumeUnit);
+            Assert.Null(result.StrokeVolumeIndex);
+            Assert.Equal(AnalysisResultUnit.NONE, result.StrokeVolumeUnit);
         }
 
         [Fact]
