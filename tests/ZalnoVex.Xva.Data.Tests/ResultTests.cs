@@ -1,4 +1,3 @@
-using System;
 using ZalnoVex.AnalysisApplication.Common;
 using ZalnoVex.AnalysisModules.Common;
 using ZalnoVex.CAASNET.QA;
