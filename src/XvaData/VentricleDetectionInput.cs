@@ -108,7 +108,7 @@ namespace ZalnoVex.Xva.Data
                 return false;
             }
 
-            if (this.DetectionType == VentricleDetectionType.Manual && this.Contour.IsEmpty)
+            if (this.DetectionType == VentricleDetectionType.Manual && (this.Contour == null || this.Contour.IsEmpty))
             {
                 return false;
             }

@@ -175,7 +175,11 @@ namespace ZalnoVex.Xva.Data
 
         public override object Clone()
         {
-            return (VentricleSettings)base.MemberwiseClone();
+            var clone = (VentricleSettings)base.MemberwiseClone();
+            clone.CalibrationSettings = (CalibrationSettings)CalibrationSettings?.Clone();
+            clone.m_FrontalRotationRange = (BoundedRange)m_FrontalRotationRange?.Clone();
+            clone.m_LateralRotationRange = (BoundedRange)m_LateralRotationRange?.Clone();
+            return clone;
         }
 
         public void ClearAllEventHandlers()

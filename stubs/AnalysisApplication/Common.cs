@@ -66,7 +66,7 @@ namespace ZalnoVex.AnalysisApplication.Common
     /// The bounds of the calibration values.
     /// </summary>
     [Serializable]
-    public class CalibrationSettings
+    public class CalibrationSettings : ICloneable
     {
         /// <summary>Gets or sets the largest sphere size.</summary>
         public double CalSphereSizeMax { get; set; }
@@ -151,6 +151,15 @@ namespace ZalnoVex.AnalysisApplication.Common
         /// </summary>
         public void ClearAllEventHandlers()
         {
+        }
+
+        /// <summary>
+        /// Copies the settings.
+        /// </summary>
+        /// <returns>The copy.</returns>
+        public object Clone()
+        {
+            return MemberwiseClone();
         }
     }
 

@@ -7,7 +7,7 @@ namespace ZalnoVex.Common
     /// A range between a lower and an upper bound; two ranges are equal when their bounds are.
     /// </summary>
     [Serializable]
-    public class BoundedRange
+    public class BoundedRange : ICloneable
     {
         /// <summary>
         /// Initializes an empty range.
@@ -36,6 +36,15 @@ namespace ZalnoVex.Common
         /// Gets or sets the upper bound.
         /// </summary>
         public double Maximum { get; set; }
+
+        /// <summary>
+        /// Copies the range.
+        /// </summary>
+        /// <returns>The copy.</returns>
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
 
         /// <inheritdoc />
         public override bool Equals(object obj)

@@ -216,6 +216,10 @@ namespace ZalnoVex.Xva.Data.Tests
             settings.OnSettingsUpdated += s => updates++;
 
             var clone = (VentricleSettings)settings.Clone();
+            clone.CalibrationSettings.CalSphereSizeMax = 50;
+            clone.FrontalRotationRange.Minimum = -10;
+            Assert.Equal(100, settings.CalibrationSettings.CalSphereSizeMax);
+            Assert.Equal(0, settings.FrontalRotationRange.Minimum);
             settings.ClearAllEventHandlers();
 
             Assert.NotSame(settings, clone);

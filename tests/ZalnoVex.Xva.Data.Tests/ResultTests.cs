@@ -222,6 +222,8 @@ namespace ZalnoVex.Xva.Data.Tests
             var empty = new VentricleOrientationResult(null, null, null, null, null);
             Assert.Equal("-", empty.EDFilename);
             Assert.Equal("-", empty.ESFrame);
+            Assert.Null(empty.Rotation);
+            Assert.Null(empty.Angulation);
         }
 
         #endregion Job 3: orientation

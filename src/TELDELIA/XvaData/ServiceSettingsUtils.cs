@@ -33,10 +33,12 @@ namespace ZalnoVex.Xva.Data
                         return settings;
                     }
 
+                    tr.Close();
                     return CreateSettings(moduleName);
                 }
                 catch (Exception)
                 {
+                    tr.Close();
                     return CreateSettings(moduleName);
                 }
             }

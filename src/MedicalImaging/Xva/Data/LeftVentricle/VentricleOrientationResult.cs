@@ -66,7 +66,7 @@ namespace ZalnoVex.Xva.Data
             {
                 var generalImageInfo = (XRayGeneralImageInfo)((m_EsImageSet ?? m_EdImageSet)?.GeneralImageInfo);
                 var frame = (m_EdFrameData?.ContourFrameNumber ?? 0) - 1;
-                return generalImageInfo.GetRotation(frame);
+                return generalImageInfo?.GetRotation(frame);
             }
         }
 
@@ -76,7 +76,7 @@ namespace ZalnoVex.Xva.Data
             {
                 var generalImageInfo = (XRayGeneralImageInfo)((m_EsImageSet ?? m_EdImageSet)?.GeneralImageInfo);
                 var frame = (m_EdFrameData?.ContourFrameNumber ?? 0) - 1;
-                return generalImageInfo.GetAngulation(frame);
+                return generalImageInfo?.GetAngulation(frame);
             }
         }
 
@@ -123,7 +123,7 @@ namespace ZalnoVex.Xva.Data
                     || CalibrationFactor.Equals(EMPTY_VALUE) 
                     || string.IsNullOrWhiteSpace(m_Calibration?.ObjectMethod ?? string.Empty))
                 {
-                    return AnalysisApplication.Common.Utils.GetCalibrationMethodTranslatedString(m_Calibration);
+                    return EMPTY_VALUE;
                 }
 
                 var objectSize = AnalysisApplication.Common.Utils.Format1Decimal(m_Calibration.ObjectSize);
