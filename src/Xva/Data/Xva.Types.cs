@@ -3,7 +3,7 @@ namespace ZalnoVex.Xva.Data
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using std = ZalnoVex.AnalysisApplication.Common;
+    using ApplicationCommon = ZalnoVex.AnalysisApplication.Common;
     using ZalnoVex.AnalysisApplication.BaseAnalysisModules;
     using ZalnoVex.AnalysisApplication.ImageSet;
     using ZalnoVex.AnalysisModules.Common;
@@ -21,8 +21,8 @@ namespace ZalnoVex.Xva.Data
         IImageFrame GetFrame(ProjectionType projectionType);
         ProjectionType GetProjection(IImageFrame frame);
         VentricleDetectionType GetVentricleDetectionType(IImageFrame frame);
-        Boolean IsFrameMarkable(IImageFrame frame, ProjectionType projectionType, std.Calibration calibration);
-        Boolean AreFramesMarkable(Dictionary<ProjectionType, IImageFrame> frames, std.Calibration calibration);
+        Boolean IsFrameMarkable(IImageFrame frame, ProjectionType projectionType, ApplicationCommon.Calibration calibration);
+        Boolean AreFramesMarkable(Dictionary<ProjectionType, IImageFrame> frames, ApplicationCommon.Calibration calibration);
         void RemoveFrame(IImageFrame frame);
         bool SmoothContour(IImageFrame frame);
         void SwapPhases();
@@ -63,8 +63,8 @@ namespace ZalnoVex.Xva.Data
         AnalysisModuleType AnalysisType { get; }
         LogHelper LogHelper { get; }
         Dictionary<String, String> AdReportData { set; get; }
-        std.CalStateInfo FrontalCalStateInfo { get; }
-        std.CalStateInfo LateralCalStateInfo { get; }
+        ApplicationCommon.CalStateInfo FrontalCalStateInfo { get; }
+        ApplicationCommon.CalStateInfo LateralCalStateInfo { get; }
         bool IsLva { get; }
         event EventHandler VentricleSettingsUpdated;
     }
