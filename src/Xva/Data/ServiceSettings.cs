@@ -47,9 +47,7 @@ namespace ZalnoVex.Xva.Data
             if (!reader.IsEmptyElement && reader.IsStartElement())
             {
                 reader.Read();
-                short tmp;
-                short.TryParse(reader.Value, out tmp);
-                Value = tmp;
+                short.TryParse(reader.Value, out Value);
                 reader.Read();
                 return Value;
             }
