@@ -40,7 +40,7 @@ namespace ZalnoVex.Xva.Data
         {
             get
             {
-                return FrontalCalibrationFactor.Equals(0) ? "-" : Utils.Format4Decimals(FrontalCalibrationFactor) + " " + Language.Properties.Resources.LBL_CALIBRATION_UNIT;
+                return FrontalCalibrationFactor.Equals(0) ? Utils.EMPTY_VALUE : Utils.Format4Decimals(FrontalCalibrationFactor) + " " + Language.Properties.Resources.LBL_CALIBRATION_UNIT;
             }
         }
 
@@ -66,12 +66,12 @@ namespace ZalnoVex.Xva.Data
             {
                 if (FrontalCalibrationObjectSize <= 0 || !FrontalCalibrationMethodType.HasValue)
                 {
-                    return "-";
+                    return Utils.EMPTY_VALUE;
                 }
 
                 if (FrontalCalibrationMethodType.Value == ManualCalibrationMethodType.ManualCalibration)
                 {
-                    return "-";
+                    return Utils.EMPTY_VALUE;
                 }
 
                 string suffix = FrontalCalibrationMethodType.Value == ManualCalibrationMethodType.Catheter ? Resources.LBL_FRENCH : Resources.LBL_MM;
@@ -124,7 +124,7 @@ namespace ZalnoVex.Xva.Data
         {
             get
             {
-                return LateralCalibrationFactor.Equals(0) ? "-" : Utils.Format4Decimals(LateralCalibrationFactor) + " " + Language.Properties.Resources.LBL_CALIBRATION_UNIT;
+                return LateralCalibrationFactor.Equals(0) ? Utils.EMPTY_VALUE : Utils.Format4Decimals(LateralCalibrationFactor) + " " + Language.Properties.Resources.LBL_CALIBRATION_UNIT;
             }
         }
 
@@ -166,12 +166,12 @@ namespace ZalnoVex.Xva.Data
             {
                 if (LateralCalibrationObjectSize <= 0 || !LateralCalibrationMethodType.HasValue)
                 {
-                    return "-";
+                    return Utils.EMPTY_VALUE;
                 }
 
                 if (LateralCalibrationMethodType.Value == ManualCalibrationMethodType.ManualCalibration)
                 {
-                    return "-";
+                    return Utils.EMPTY_VALUE;
                 }
 
                 string suffix = LateralCalibrationMethodType.Value == ManualCalibrationMethodType.Catheter ? Resources.LBL_FRENCH : Resources.LBL_MM;

@@ -208,7 +208,7 @@ namespace ZalnoVex.Xva.Data
                 case "Straight": return Resources.LBL_STRAIGHT;
                 case "ThreePointSphere": return Resources.LBL_THREE_POINT_SPHERE;
                 case "SemiAutoSphere": return Resources.LBL_SEMI_AUTO_SPHERE;
-                case "-": return "";
+                case EMPTY_VALUE: return "";
                 default: return calibrationObjectType;
             }
         }

@@ -109,7 +109,7 @@ namespace ZalnoVex.Xva.Data
             var edFormulaStr = GetFormulaString(reportData, analysisResultIds.Formula + EDA, analysisResultIds.Formula + EDB, analysisResultIds.Formula + EDC);
             var esFormulaStr = GetFormulaString(reportData, analysisResultIds.Formula + ESA, analysisResultIds.Formula + ESB, analysisResultIds.Formula + ESC);
 
-            Formula = "-";
+            Formula = Utils.EMPTY_VALUE;
 
             if (!string.IsNullOrEmpty(edFormulaStr))
             {

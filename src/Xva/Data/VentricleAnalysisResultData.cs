@@ -110,7 +110,7 @@ namespace ZalnoVex.Xva.Data
             }
             else
             {
-                MassRegresionFormula = "-";
+                MassRegresionFormula = Utils.EMPTY_VALUE;
             }
         }
 
@@ -119,7 +119,7 @@ namespace ZalnoVex.Xva.Data
             var edFormulaA = GetFormulaString(reportData, analysisResultIds.Formula + EDA, analysisResultIds.Formula + EDB, analysisResultIds.Formula + EDC);
             var esFormulaA = GetFormulaString(reportData, analysisResultIds.Formula + ESA, analysisResultIds.Formula + ESB, analysisResultIds.Formula + ESC);
 
-            Formula = "-";
+            Formula = Utils.EMPTY_VALUE;
             if (m_MonoFormula)
             {
                 if (!string.IsNullOrEmpty(edFormulaA))
